@@ -1,0 +1,11 @@
+namespace SpaceInstallLib
+{
+    /// <summary>
+    /// The builds that the download server keeps for each platform.
+    /// </summary>
+    public enum ReleaseChannel
+    {
+        Live,
+        Creator
+    }
+}

@@ -149,10 +149,17 @@ namespace SpaceInstallerGUI
                 else if (r == DialogResult.Yes)
                 {
                     // Recursive delete then recreate leaves the target present but empty. If a
-                    // file is in use, Delete throws here on the UI thread, before anything is
-                    // queued.
-                    Directory.Delete(textBoxPath.Text, true);
-                    Directory.CreateDirectory(textBoxPath.Text);
+                    // file is in use, the install is aborted before anything is queued.
+                    try
+                    {
+                        Directory.Delete(textBoxPath.Text, true);
+                        Directory.CreateDirectory(textBoxPath.Text);
+                    }
+                    catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                    {
+                        MessageBox.Show("Installation aborted.\n\n" + ex.Message);
+                        return;
+                    }
                 }
             }
 

@@ -173,15 +173,17 @@ namespace SpaceInstallerGUI
 
             // Create the install process
             SpaceInstallLib.InstallProcess installer = new SpaceInstallLib.InstallProcess();
+            // The controls are read here, on the UI thread, not in the work item.
+            SpaceInstallLib.ReleaseChannel releaseChannel = radioCreator.Checked ? SpaceInstallLib.ReleaseChannel.Creator : SpaceInstallLib.ReleaseChannel.Live;
+            string installPath = textBoxPath.Text;
             ThreadPool.QueueUserWorkItem((a) =>
                 {
                     // Call the start install function with all of our parameters containing methods to execute on progress updates,
                     // Status updates, completion, and also cancellation to abort the install.
-                    SpaceInstallLib.ReleaseChannel releaseChannel = radioCreator.Checked ? SpaceInstallLib.ReleaseChannel.Creator : SpaceInstallLib.ReleaseChannel.Live;
                     // Progress<double> is created on a pool thread, which has no synchronization
                     // context, so its callbacks run on pool threads. That is why the handlers
                     // below use Invoke.
-                    installer.StartInstall(textBoxPath.Text, releaseChannel, new Progress<double>(OnProgressUpdate), OnStatusChange, cts.Token, OnInstallCompleted);
+                    installer.StartInstall(installPath, releaseChannel, new Progress<double>(OnProgressUpdate), OnStatusChange, cts.Token, OnInstallCompleted);
                 });
         }
 
@@ -193,11 +195,21 @@ namespace SpaceInstallerGUI
             // After a cancel, the config file is left untouched and no shortcuts are created.
             if (cts.IsCancellationRequested) return; // Simply breakout if the cancellation token requests cancellation
 
+            // This runs on the installer's thread, so the controls are read on the UI thread.
+            string installPath = null;
+            bool shortcutDesktop = false, shortcutStart = false;
+            this.Invoke(new Action(() =>
+            {
+                installPath = textBoxPath.Text;
+                shortcutDesktop = checkShortcutDesktop.Checked;
+                shortcutStart = checkShortcutStart.Checked;
+            }));
+
             #region -- Grid override --
             int _GridID = GridID;
             // Set permanent grid change
             //  Open existing config file (from the install directory)
-            string configPath = Path.Combine(textBoxPath.Text, ApplicationName + "_Data", "StreamingAssets", "Config.xml");
+            string configPath = Path.Combine(installPath, ApplicationName + "_Data", "StreamingAssets", "Config.xml");
             string configData = File.ReadAllText(configPath);
             //  Replace Grid value with our Grid ID
             configData = configData.Replace("<Grid>1</Grid>", "<Grid>" + _GridID + "</Grid>");
@@ -205,17 +217,17 @@ namespace SpaceInstallerGUI
             File.WriteAllText(configPath, configData);
             #endregion // -- Grid override --
 
-            string finalInstallExecutable = Path.Combine(textBoxPath.Text, ApplicationName + ".exe");
-            string launcherPath = Path.Combine(textBoxPath.Text, ApplicationName + ".exe");
+            string finalInstallExecutable = Path.Combine(installPath, ApplicationName + ".exe");
+            string launcherPath = Path.Combine(installPath, ApplicationName + ".exe");
 
             // Create a shortcut on the user's desktop
-            if (checkShortcutDesktop.Checked)
+            if (shortcutDesktop)
             {
                 ShortcutGenerator.CreateShortcut(ApplicationName, Environment.GetFolderPath(Environment.SpecialFolder.Desktop), finalInstallExecutable, launcherPath);
             }
 
             // Create an application folder in our start menu "Programs" section with a shortcut
-            if (checkShortcutStart.Checked)
+            if (shortcutStart)
             {
                 string programsPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.StartMenu), "Programs");
                 string folder = Path.Combine(programsPath, ApplicationName);

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -69,6 +70,7 @@ namespace SpaceInstallerGUI.Tests
             Environment.CurrentDirectory = folder;
             using (Install form = new Install())
             {
+                form.Show();
                 Find<TextBox>(form, "textBoxPath").Text = installPath;
                 Find<CheckBox>(form, "checkShortcutDesktop").Checked = ticked;
                 Find<CheckBox>(form, "checkShortcutStart").Checked = ticked;
@@ -77,14 +79,31 @@ namespace SpaceInstallerGUI.Tests
                 {
                     ((CancellationTokenSource)typeof(Install).GetField("cts", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Cancel();
                 }
-                try
+                // The installer calls the completion on its own thread, while the form's thread runs its messages.
+                // The launch prompt is closed, which is not Yes.
+                Exception failure = null;
+                Thread worker = new Thread(() =>
                 {
-                    typeof(Install).GetMethod("OnInstallCompleted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
-                }
-                catch (TargetInvocationException e) when (e.InnerException is InvalidOperationException)
+                    try
+                    {
+                        typeof(Install).GetMethod("OnInstallCompleted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+                    }
+                    catch (Exception e)
+                    {
+                        failure = e;
+                    }
+                });
+                using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 })
                 {
-                    // The launch prompt's Invoke fails on a form that was never shown, after the config and shortcuts.
+                    closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(open => open != form).ToList().ForEach(open => open.Close());
+                    closer.Start();
+                    worker.Start();
+                    while (!worker.Join(10))
+                    {
+                        Application.DoEvents();
+                    }
                 }
+                Assert.Null(failure);
             }
             return folder;
         }

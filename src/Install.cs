@@ -206,13 +206,12 @@ namespace SpaceInstallerGUI
             }));
 
             #region -- Grid override --
-            int _GridID = GridID;
             // Set permanent grid change
             //  Open existing config file (from the install directory)
             string configPath = Path.Combine(installPath, ApplicationName + "_Data", "StreamingAssets", "Config.xml");
             string configData = File.ReadAllText(configPath);
             //  Replace Grid value with our Grid ID
-            configData = configData.Replace("<Grid>1</Grid>", "<Grid>" + _GridID + "</Grid>");
+            configData = configData.Replace("<Grid>1</Grid>", "<Grid>" + GridID + "</Grid>");
             //  Write the updated config back out
             File.WriteAllText(configPath, configData);
             #endregion // -- Grid override --

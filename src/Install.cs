@@ -269,9 +269,9 @@ namespace SpaceInstallerGUI
             // Update form progress
             this.Invoke(new Action(() =>
             {
-                // The designer sets Maximum to 1000, so d is a fraction from 0 to 1: 0.375 shows
-                // as 375. A value outside 0..1 makes the Value setter throw.
-                progressBar.Value = (int)(d * 1000);
+                // d is a fraction from 0 to 1, scaled to the bar's Maximum (1000 in the designer):
+                // 0.375 shows as 375. A value outside 0..1 makes the Value setter throw.
+                progressBar.Value = (int)(d * progressBar.Maximum);
             }));
         }
     }

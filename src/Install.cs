@@ -32,10 +32,10 @@ namespace SpaceInstallerGUI
             InitializeComponent();
 
             // Populate the install path text box
-            string s; // Get instructions on how to get to the teldevik download files from SpaceInstallLib
+            string platform; // Get instructions on how to get to the teldevik download files from SpaceInstallLib
             // GetFullPath turns whatever the library returns into an absolute path before the user
             // sees it.
-            textBoxPath.Text = Path.GetFullPath(SpaceInstallLib.InstallProcess.GetPlatformAndInstallPath(out s, ApplicationName)); // Use this as the install path
+            textBoxPath.Text = Path.GetFullPath(SpaceInstallLib.InstallProcess.GetPlatformAndInstallPath(out platform, ApplicationName)); // Use this as the install path
             // Hide the install UI controls (show after the user has decided to install)
             HideInstallPanel();
 
